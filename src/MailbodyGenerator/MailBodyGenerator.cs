@@ -36,13 +36,13 @@ public class MailBodyGenerator : System.Activities.Activity
     public MailBodyGenerator()
     {
       this.in_HtmlTable = new InArgument<string> { Expression = null };
-      ((System.Activities.Argument)this.in_HtmlTable).EvaluationOrder = -1;
+      this.in_HtmlTable.EvaluationOrder = -1;
       this.in_SuccessMessage = new InArgument<string> { Expression = null };
-      ((System.Activities.Argument)this.in_SuccessMessage).EvaluationOrder = -1;
+      this.in_SuccessMessage.EvaluationOrder = -1;
       this.in_ReceiverName = new InArgument<string> { Expression = null };
-      ((System.Activities.Argument)this.in_ReceiverName).EvaluationOrder = -1;
+      this.in_ReceiverName.EvaluationOrder = -1;
       this.in_ProcessName = new InArgument<string> { Expression = null };
-      ((System.Activities.Argument)this.in_ProcessName).EvaluationOrder = -1;
+      this.in_ProcessName.EvaluationOrder = -1;
 
        // Imports and assembly references listed here are what the Visual Basic expression texts
        // below are resolved against, so a namespace used in a new expression must be present.
